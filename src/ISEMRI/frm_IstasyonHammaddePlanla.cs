@@ -5,7 +5,6 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using BRAVITIX.Dal;
 
 namespace BRAVITIX.ISEMRI
 {
