@@ -193,8 +193,6 @@ namespace DevExpress.XtraGrid.Columns
 
         public string GetCaption() => caption != "" ? caption : Regex.Replace(fieldName, @"(?<=\p{Ll})(?=\p{Lu})", " ");
 
-        public string GetTextCaption() => GetCaption();
-
         internal string GetDisplayText(object v)
         {
             if (DisplayFormat.FormatType != FormatType.None) return DisplayFormat.Format(v);
@@ -383,7 +381,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (listDirty) Bind();
             if (!rowsDirty) return;
-            rowsDirty = false;
             props = list == null ? new PropertyDescriptorCollection(null) : ListBindingHelper.GetListItemProperties(list);
             if (Columns.Count == 0 && grid != null)
                 foreach (PropertyDescriptor p in props) Columns.AddVisible(p.Name);
@@ -392,6 +389,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 groupingApplied = true;
                 for (int k = 0; k < groupCount && k < SortInfo.Count; k++) SortInfo[k].Column.GroupIndex = k;
             }
+            rowsDirty = false;
             var groupCols = Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex).ToList();
             var keys = groupCols.Select(c => new GridColumnSortInfo(c, SortInfo.FirstOrDefault(s => s.Column == c)?.SortOrder ?? ColumnSortOrder.Ascending))
                 .Concat(SortInfo.Where(s => !groupCols.Contains(s.Column) && s.SortOrder != ColumnSortOrder.None)).ToList();
