@@ -183,7 +183,7 @@ else
             {
                 Baglanti.Close();
 
-                Sonuc.Durum = true;
+                Sonuc.Durum = false;
                 Sonuc.Deger = Hata.Message;
                 return Sonuc;
             }

@@ -328,10 +328,18 @@ namespace BRAVITIX.MALIYET
         private void btn_FiyatAktar_Click(object sender, EventArgs e)
         {
             // The price is recalculated first, so the value stored is the one shown in the
-            // generated price box. The saved price box is then set to that value.
+            // generated price box; nothing is stored while a field is flagged. The saved price
+            // box is set to that value only when the transfer succeeded.
             MaliyetFiyatHesapla();
+            if (Erp_HataKontrol.HasErrors)
+                return;
             cs_MetodDonen MD = DalMaliyet.GerceklesenMaliyetFiyatAktar(grdLkp_MaliyetFiyatTipi.EditValue.ToString(),
                 txt_UretilenModelKodu.Text, txt_OlusanMaliyetFiyat.EditValue.ToString());
+            if (!MD.Durum)
+            {
+                XtraMessageBox.Show("GerceklesenMaliyetFiyatAktar() Hata:" + MD.Deger.ToString(), "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             txt_KayitliMaliyetFiyati.EditValue = txt_OlusanMaliyetFiyat.EditValue;
             XtraMessageBox.Show("Fiyat Aktarımı Başarılı!", "Bilgi", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }

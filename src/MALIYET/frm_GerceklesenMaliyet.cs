@@ -234,11 +234,15 @@ namespace BRAVITIX.MALIYET
         }
 
         /// <summary>
-        /// Only the computed summary boxes are reset. The text, date and picture fields are
-        /// overwritten when a work order loads, and the grids are refilled.
+        /// The computed summary boxes, the extra cost and the cost description are reset, so a
+        /// work order with no saved summary does not show or save the previous order's figures.
+        /// The text, date and picture fields are overwritten when a work order loads, and the
+        /// grids are refilled.
         /// </summary>
         private void EkraniTemizle()
         {
+            txt_EkMaliyetTutar.EditValue = 0;
+            txt_MaliyetAciklama.Text = string.Empty;
             txt_BirimMaliyet.EditValue = 0;
             txt_EkMaliyetCarpani.EditValue = 0;
             txt_NetBirimMaliyet.EditValue = 0;
