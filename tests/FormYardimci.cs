@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -28,10 +29,30 @@ namespace BRAVITIX.Tests
         }
 
         /// <summary>Answers every XtraMessageBox with the given result and returns the texts shown, newest last.</summary>
-        public static System.Collections.Generic.List<string> MesajlariYanitla(DialogResult yanit)
+        public static List<string> MesajlariYanitla(DialogResult yanit)
         {
-            var metinler = new System.Collections.Generic.List<string>();
+            var metinler = new List<string>();
             XtraMessageBox.TestAnswer = (metin, baslik, dugmeler) => { metinler.Add(metin); return yanit; };
+            return metinler;
+        }
+
+        /// <summary>
+        /// Runs an action that may show the forms' plain MessageBox (Mono shows it as a Form), answers every one
+        /// with yanit and returns their texts; empty when none was shown.
+        /// </summary>
+        public static List<string> KutulariYanitla(Action calistir, DialogResult yanit)
+        {
+            var metinler = new List<string>();
+            var zamanlayici = new Timer { Interval = 50 };
+            zamanlayici.Tick += (s, e) =>
+            {
+                Form kutu = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                if (kutu == null) return;
+                metinler.Add((string)kutu.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(kutu));
+                kutu.DialogResult = yanit;
+            };
+            zamanlayici.Start();
+            try { calistir(); } finally { zamanlayici.Stop(); zamanlayici.Dispose(); }
             return metinler;
         }
 

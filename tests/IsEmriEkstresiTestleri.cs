@@ -46,27 +46,6 @@ namespace BRAVITIX.Tests
 
         string[] Referanslar() => Enumerable.Range(0, gw.DataRowCount).Select(i => gw.GetRowCellValue(i, "ReferansNo").ToString()).Distinct().OrderBy(r => r).ToArray();
 
-        /// <summary>
-        /// Runs an action that may show the form's plain MessageBox (Mono shows it as a Form), answers it and
-        /// returns its caption, or null when none was shown.
-        /// </summary>
-        static string MesajKutusunuYanitla(Action calistir, DialogResult yanit)
-        {
-            string baslik = null;
-            var zamanlayici = new Timer { Interval = 50 };
-            zamanlayici.Tick += (s, e) =>
-            {
-                Form kutu = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
-                if (kutu == null) return;
-                zamanlayici.Stop();
-                baslik = kutu.Text;
-                kutu.DialogResult = yanit;
-            };
-            zamanlayici.Start();
-            try { calistir(); Application.DoEvents(); } finally { zamanlayici.Stop(); zamanlayici.Dispose(); }
-            return baslik;
-        }
-
         [Fact]
         public void TumHareketleriIsEmriVeIstasyonaGoreGruplanmisListeler_YenileVeAktiflesinceYenidenDoldurur()
         {
@@ -101,7 +80,7 @@ namespace BRAVITIX.Tests
         {
             Odakla("MU-0001", "Kesim");
 
-            Assert.Equal("Dikkat", MesajKutusunuYanitla(() => gw.PerformKeyDown(Keys.Delete), DialogResult.Yes));
+            Assert.StartsWith("Üretim Fişine Ait Tüm Fişler Silinecek?", Assert.Single(KutulariYanitla(() => gw.PerformKeyDown(Keys.Delete), DialogResult.Yes)));
 
             Assert.Equal(0, Convert.ToInt32(sunucu.Deger("SELECT COUNT(*) FROM tbkct_UrtMamulUretimHareketi WHERE ReferansNo = N'MU-0001'")));
             Assert.Equal(0, Convert.ToInt32(sunucu.Deger("SELECT COUNT(*) FROM tbStokFisiDetayi WHERE nHesapID = 11")));   // HA 6 + DC 12
@@ -113,10 +92,10 @@ namespace BRAVITIX.Tests
         public void DeleteHayirIleVeGrupSatirindaHicbirSeySilinmez()
         {
             Odakla("MU-0002", "Dikim");
-            Assert.Equal("Dikkat", MesajKutusunuYanitla(() => gw.PerformKeyDown(Keys.Delete), DialogResult.No));
+            Assert.StartsWith("Üretim Fişine Ait Tüm Fişler Silinecek?", Assert.Single(KutulariYanitla(() => gw.PerformKeyDown(Keys.Delete), DialogResult.No)));
 
             gw.FocusedRowHandle = -1;
-            Assert.Null(MesajKutusunuYanitla(() => gw.PerformKeyDown(Keys.Delete), DialogResult.Yes));
+            Assert.Empty(KutulariYanitla(() => gw.PerformKeyDown(Keys.Delete), DialogResult.Yes));
 
             Assert.Equal(7, gw.DataRowCount);
             Assert.Equal(28, Convert.ToInt32(sunucu.Deger("SELECT COUNT(*) FROM tbkct_UrtMamulUretimHareketi")));

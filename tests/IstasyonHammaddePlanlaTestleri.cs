@@ -71,26 +71,6 @@ namespace BRAVITIX.Tests
         int PlanSatirSayisi(int istasyon) =>
             Convert.ToInt32(sunucu.Deger("select count(*) from tbkct_UrtIsEmriHammaddePlanlama where IsEmriID=1 and IstasyonID=" + istasyon));
 
-        /// <summary>
-        /// Runs an action that may show a plain MessageBox (Mono shows it as a form), answers it and
-        /// returns the texts shown.
-        /// </summary>
-        static List<string> KutulariYanitla(Action calistir, DialogResult yanit)
-        {
-            var metinler = new List<string>();
-            var zamanlayici = new Timer { Interval = 50 };
-            zamanlayici.Tick += (s, e) =>
-            {
-                Form kutu = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
-                if (kutu == null) return;
-                metinler.Add((string)kutu.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(kutu));
-                kutu.DialogResult = yanit;
-            };
-            zamanlayici.Start();
-            try { calistir(); } finally { zamanlayici.Stop(); zamanlayici.Dispose(); }
-            return metinler;
-        }
-
         List<string> Kaydet(DialogResult yanit = DialogResult.OK) =>
             KutulariYanitla(() => { A<DevExpress.XtraBars.BarButtonItem>("btn_Kaydet").PerformClick(); Application.DoEvents(); }, yanit);
 

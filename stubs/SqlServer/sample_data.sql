@@ -19,7 +19,7 @@
 --      MU-0002 station 2 firm 3, KRM variants (50+100+50 = 200, price 6.00);
 --      MT-0002 station 2/firm 3 -> finished-goods depot, KRM variants (3 exit rows, 200).
 --    ERP slip lines: HA one per MU row on stock 301 (MU-0001 6, MU-0002 3), DC 12 for MU-0001 on the raw materials
---    (so the lot list of 201 is KMS-L001, KMS-L002, MU-0001), DG 3 for MT-0002 on the finished variants (200).
+--    (the lot list of 201 shows only incoming lots: KMS-L001, KMS-L002), DG 3 for MT-0002 on the finished variants (200).
 --    Net produced quantity (DG) = 200. Cost lines (built by the procedure): KMS-01 108.000 x 200 = 21600.00,
 --    RIB-01 7.200 x 250 = 1800.00 (total 23400.00); extra cost 'Nakliye' 600.00 (type 2);
 --    saved master: total 24000, net 200, unit 120, multiplier 1.1, net unit 132.
