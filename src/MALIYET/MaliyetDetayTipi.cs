@@ -1,11 +1,11 @@
 namespace BRAVITIX.MALIYET
 {
     /// <summary>
-    /// Cost line types; the values are the MaliyetDetayTipID rows of tbkct_UrtMaliyetDetayTipAciklama.
+    /// Cost line types; the values are the MaliyetDetayTipID rows of tbkct_UrtMaliyetDetayTipAciklama
+    /// (1 is the raw-material line that spkct_UrtGerceklesenMaliyetDetayOlustur builds).
     /// </summary>
     enum MaliyetDetayTipi
     {
-        Hammadde = 1,
         Diger = 2
     }
 }
