@@ -38,7 +38,6 @@ namespace BRAVITIX.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
             XtraMessageBox.TestAnswer = null;
-            LayoutControl.PrintPreviewHook = null;
             Thread.CurrentThread.CurrentCulture = eskiKultur;
             Dal.csKullanici = null;
             sunucu.Dispose();
@@ -282,15 +281,20 @@ namespace BRAVITIX.Tests
         [Fact]
         public void KaydetVeOnizleOzetiKaydederVeOnizlemeGosterir()
         {
-            Image onizleme = null;
-            LayoutControl.PrintPreviewHook = resim => onizleme = resim;
             IsEmriSec(2);
             A<TextEdit>("txt_MaliyetAciklama").Text = "Numune";
+            var yerlesim = A<LayoutControl>("layoutControl1");
 
-            A<BarButtonItem>("btn_KaydetOnizle").PerformClick();
+            DiyalogIleCalistir<LayoutPreviewForm>(() => A<BarButtonItem>("btn_KaydetOnizle").PerformClick(), onizleme =>
+            {
+                Assert.Same(form, onizleme.Owner);
+                var resim = (Bitmap)onizleme.Controls[0].Controls.OfType<PictureBox>().Single().Image;
+                Assert.Equal(yerlesim.Size, resim.Size);
+                var kutu = A<TextEdit>("txt_MaliyetAciklama").Bounds;     // the screen's editors are drawn, not only the layout's captions
+                Assert.NotEqual(resim.GetPixel(2, 2), resim.GetPixel(kutu.Right - 10, kutu.Top + kutu.Height / 2));
+            });
 
             Assert.Empty(mesajlar);
-            Assert.NotNull(onizleme);
             Assert.Equal(50m, Db("SELECT NetUretilenMiktar FROM tbkct_UrtGerceklesenMaliyetMaster WHERE IsEmriID = 2"));
             Assert.Equal("Numune", sunucu.Deger("SELECT MaliyetAciklama FROM tbkct_UrtGerceklesenMaliyetMaster WHERE IsEmriID = 2"));
             Assert.Equal("Numune", A<TextEdit>("txt_MaliyetAciklama").Text);

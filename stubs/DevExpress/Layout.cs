@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
@@ -55,9 +54,6 @@ namespace DevExpress.XtraLayout
         readonly Dictionary<Control, Rectangle> design = new Dictionary<Control, Rectangle>();
         Size designSize, rootSize;
 
-        /// <summary>When set, ShowRibbonPrintPreview hands it the picture instead of opening the preview dialog.</summary>
-        public static Action<Image> PrintPreviewHook;
-
         public LayoutControl() { DoubleBuffered = true; ResizeRedraw = true; }
         public LayoutControlGroup Root { get; set; }
         public void BeginInit() { }
@@ -101,20 +97,40 @@ namespace DevExpress.XtraLayout
             }
         }
 
-        /// <summary>Print preview of the control's picture (PrintPreviewDialog of a bitmap drawn from it).</summary>
+        /// <summary>Print preview of the control: a modal window, owned by its form, showing the control's picture.</summary>
         public void ShowRibbonPrintPreview()
         {
-            var bmp = new Bitmap(Math.Max(1, Width), Math.Max(1, Height));
-            try { DrawToBitmap(bmp, new Rectangle(Point.Empty, bmp.Size)); } catch (Exception) { }
-            if (PrintPreviewHook != null) { PrintPreviewHook(bmp); return; }
-            var doc = new PrintDocument();
-            doc.PrintPage += (s, e) =>
+            Application.DoEvents();   // the grids' queued refreshes run first, so reloaded rows are in the picture
+            using (var bmp = new Bitmap(Math.Max(1, Width), Math.Max(1, Height)))
             {
-                var m = e.MarginBounds;
-                float k = Math.Min(1f, Math.Min((float)m.Width / bmp.Width, (float)m.Height / bmp.Height));
-                e.Graphics.DrawImage(bmp, m.X, m.Y, bmp.Width * k, bmp.Height * k);
-            };
-            using (var dlg = new PrintPreviewDialog { Document = doc, Width = 900, Height = 700 }) dlg.ShowDialog(FindForm());
+                using (var g = Graphics.FromImage(bmp)) Draw(this, g, Point.Empty);
+                using (var dlg = new LayoutPreviewForm(bmp)) dlg.ShowDialog(FindForm());
+            }
+        }
+
+        /// <summary>Draws a control and then its visible children at their places (Mono's DrawToBitmap paints the control alone).</summary>
+        static void Draw(Control c, Graphics g, Point at)
+        {
+            using (var b = new Bitmap(Math.Max(1, c.Width), Math.Max(1, c.Height)))
+            {
+                try { c.DrawToBitmap(b, new Rectangle(Point.Empty, b.Size)); } catch (Exception) { }
+                g.DrawImage(b, at);
+            }
+            foreach (Control k in c.Controls.Cast<Control>().Reverse().Where(k => k.Visible)) Draw(k, g, new Point(at.X + k.Left, at.Y + k.Top));
+        }
+    }
+
+    /// <summary>The stand-in's preview window: the layout's picture in a scrolling panel, no printer needed.</summary>
+    public class LayoutPreviewForm : Form
+    {
+        public LayoutPreviewForm(Image picture)
+        {
+            Text = "Önizleme";
+            StartPosition = FormStartPosition.CenterParent;
+            ClientSize = new Size(Math.Min(picture.Width, 1000), Math.Min(picture.Height, 700));
+            var panel = new Panel { Dock = DockStyle.Fill, AutoScroll = true };
+            panel.Controls.Add(new PictureBox { Image = picture, SizeMode = PictureBoxSizeMode.AutoSize });
+            Controls.Add(panel);
         }
     }
 }
