@@ -59,13 +59,6 @@ CREATE TABLE tbkct_UrtKullaniciMenuYetkilendirme (
     IsAktif bit NOT NULL
 )
 GO
--- KullaniciYetkiKopyala copies menu permissions in this table (Dal_Ayarlar); both names are in the code.
-CREATE TABLE tbkct_Lidya_KullaniciMenuYetkilendirme (
-    KullaniciID int NOT NULL,
-    MenuID nvarchar(100) NOT NULL,
-    IsAktif bit NOT NULL
-)
-GO
 CREATE TABLE tbkct_Lidya_KullaniciBolumYetkilendirme (
     KullaniciID int NOT NULL,
     BolumAciklama nvarchar(100) NOT NULL,

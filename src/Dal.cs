@@ -49,7 +49,7 @@ insert into tbkct_UrtGenelParametre values
       , FirmaEmail = @FirmaEmail
       , FirmaWebSite = @FirmaWebSite
       , DefaultHareketTipi = @DefaultHareketTipi",Baglanti);
-                cmd.Parameters.AddWithValue("@FirmaLogo", (byte[])(_GPar.FirmaLogo));
+                cmd.Parameters.Add("@FirmaLogo", SqlDbType.VarBinary, -1).Value = _GPar.FirmaLogo;
                 cmd.Parameters.AddWithValue("@FirmaUnvan", (_GPar.FirmaUnvan));
                 cmd.Parameters.AddWithValue("@FirmaAdres", (_GPar.FirmaAdres));
                 cmd.Parameters.AddWithValue("@FirmaSemt", (_GPar.FirmaSemt));
@@ -392,7 +392,7 @@ where RaporAdi = @RaporAdi", Baglanti);
             }
         }
         
-        public cs_MetodDonen RaporGetir(string _ViewName, string _FiltreSqlText)
+        public cs_MetodDonen RaporGetir(string _ViewName, string _FiltreSqlText, params SqlParameter[] _FiltreParametreleri)
         {
             cs_MetodDonen result = new cs_MetodDonen();
             try
@@ -402,6 +402,8 @@ where RaporAdi = @RaporAdi", Baglanti);
                     @"
 set dateformat dmy 
 select * from " + _ViewName + " where " + _FiltreSqlText, Baglanti);
+                // Values go in as parameters that the filter text names, never into the text.
+                cmd.Parameters.AddRange(_FiltreParametreleri);
 
                 SqlDataAdapter adap = new SqlDataAdapter(cmd);
                 DataTable dt = new DataTable();
@@ -535,12 +537,13 @@ delete tbkct_ModelResim where ModelKodu=@ModelKodu", Baglanti);
             {
                 System.IO.MemoryStream ms = new System.IO.MemoryStream();
                 System.Drawing.Bitmap img = new System.Drawing.Bitmap(_Img);
-                if (img.Height > img.Width && img.Height > _Yukseklik)
+                if (img.Height >= img.Width && img.Height > _Yukseklik)
                 {
                     int newwidth = (img.Width * _Yukseklik) / (img.Height);
                     System.Drawing.Size newsize = new System.Drawing.Size(newwidth, _Yukseklik);
                     System.Drawing.Bitmap newimg = new System.Drawing.Bitmap(img, newsize);
                     newimg.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    newimg.Dispose();
                     Byte[] btnewimg = ms.ToArray();
                     ms.Close();
                     img.Dispose();
@@ -555,6 +558,7 @@ delete tbkct_ModelResim where ModelKodu=@ModelKodu", Baglanti);
                     System.Drawing.Size newsize = new System.Drawing.Size(_Genislik, newheight);
                     System.Drawing.Bitmap newimg = new System.Drawing.Bitmap(img, newsize);
                     newimg.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    newimg.Dispose();
                     Byte[] btnewimg = ms.ToArray();
                     ms.Close();
                     img.Dispose();
@@ -566,6 +570,7 @@ delete tbkct_ModelResim where ModelKodu=@ModelKodu", Baglanti);
 
                     System.Drawing.Bitmap newimg = new System.Drawing.Bitmap(_Img);
                     newimg.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    newimg.Dispose();
                     Byte[] btnewimg = ms.ToArray();
                     ms.Close();
                     img.Dispose();

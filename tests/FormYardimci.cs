@@ -38,9 +38,9 @@ namespace BRAVITIX.Tests
 
         /// <summary>
         /// Runs an action that may show the forms' plain MessageBox (Mono shows it as a Form), answers every one
-        /// with yanit and returns their texts; empty when none was shown.
+        /// with yanit and returns their texts; empty when none was shown. kutuAcikken runs while each box is still open.
         /// </summary>
-        public static List<string> KutulariYanitla(Action calistir, DialogResult yanit)
+        public static List<string> KutulariYanitla(Action calistir, DialogResult yanit, Action kutuAcikken = null)
         {
             var metinler = new List<string>();
             var zamanlayici = new Timer { Interval = 50 };
@@ -49,6 +49,7 @@ namespace BRAVITIX.Tests
                 Form kutu = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
                 if (kutu == null) return;
                 metinler.Add((string)kutu.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(kutu));
+                kutuAcikken?.Invoke();
                 kutu.DialogResult = yanit;
             };
             zamanlayici.Start();

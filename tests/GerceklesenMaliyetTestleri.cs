@@ -325,6 +325,23 @@ namespace BRAVITIX.Tests
         }
 
         [Fact]
+        public void FiyatAktarVirgulluKulturdeKesirliFiyatiYazar()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("tr-TR");
+            IsEmriSec(1);
+            A<GridLookUpEdit>("grdLkp_MaliyetFiyatTipi").EditValue = "STS";
+            var kur = A<TextEdit>("txt_MaliyetDovizKuru");
+            kur.EditValue = 8m;
+            KutudanCik(kur);
+            Assert.Equal(16.5m, Kutu("txt_OlusanMaliyetFiyat"));             // 132 / 8, shown as 16,5
+
+            A<SimpleButton>("btn_FiyatAktar").PerformClick();
+
+            Assert.Equal(new[] { "Fiyat Aktarımı Başarılı!" }, mesajlar);
+            Assert.Equal(6, Db("SELECT COUNT(*) FROM tbStokFiyati F INNER JOIN tbStok S ON S.nStokID = F.nStokID WHERE S.sModel = N'TSH-100' AND F.sFiyatTipi = N'STS' AND F.lFiyat = 16.5"));
+        }
+
+        [Fact]
         public void FiyatTipiSecilmedenVeSifirKurlaFiyatAktarIsaretlerVeYazmaz()
         {
             IsEmriSec(1);

@@ -80,7 +80,9 @@ namespace BRAVITIX.Tests
         {
             Odakla("MU-0001", "Kesim");
 
-            Assert.StartsWith("Üretim Fişine Ait Tüm Fişler Silinecek?", Assert.Single(KutulariYanitla(() => gw.PerformKeyDown(Keys.Delete), DialogResult.Yes)));
+            // Closing the box activates the window again, and Activated reloads the list before the answer is read.
+            Assert.StartsWith("Üretim Fişine Ait Tüm Fişler Silinecek?", Assert.Single(KutulariYanitla(() => gw.PerformKeyDown(Keys.Delete), DialogResult.Yes,
+                () => typeof(Form).GetMethod("OnActivated", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(ekstre, new object[] { EventArgs.Empty }))));
 
             Assert.Equal(0, Convert.ToInt32(sunucu.Deger("SELECT COUNT(*) FROM tbkct_UrtMamulUretimHareketi WHERE ReferansNo = N'MU-0001'")));
             Assert.Equal(0, Convert.ToInt32(sunucu.Deger("SELECT COUNT(*) FROM tbStokFisiDetayi WHERE nHesapID = 11")));   // HA 6 + DC 12

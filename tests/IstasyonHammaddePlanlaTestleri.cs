@@ -140,15 +140,16 @@ namespace BRAVITIX.Tests
         }
 
         [Theory]
-        [InlineData(false, 0, "HammaddeStokID")]
-        [InlineData(true, 1, "SarfMiktar")]
-        public void EksikSatirIsaretlenirKaydedilmez(bool stokSec, int satir, string kolon)
+        [InlineData(false, 0.25, 0, "HammaddeStokID")]
+        [InlineData(true, 0.25, 1, "SarfMiktar")]
+        [InlineData(true, "", 0, "SarfMiktar")]     // a cleared quantity cell
+        public void EksikSatirIsaretlenirKaydedilmez(bool stokSec, object miktar, int satir, string kolon)
         {
             EkraniAc();
             ModelSec(2, "KMS-01");
             A<CheckEdit>("chk_EslesmeRenkBazindaYapilsin").Checked = false;
             if (stokSec) { HucreyeYaz(Plan, 0, P("HammaddeStokID"), 201); Plan.CloseEditor(); }
-            HucreyeYaz(Plan, 0, P("SarfMiktar"), 0.25m);
+            HucreyeYaz(Plan, 0, P("SarfMiktar"), miktar);
             Plan.CloseEditor();
 
             Assert.Equal(new[] { "Lütfen Boş Alanları Doldurun" }, Kaydet());
@@ -175,6 +176,23 @@ namespace BRAVITIX.Tests
             Assert.Equal(18, Kayitli.DataRowCount);
             Assert.Equal(6, Sutun(Kayitli, K("IstasyonAciklama")).Count(a => (string)a == "Dikim"));
             Assert.Null(A<SearchLookUpEdit>("srcLkp_HammaddeModelKodu").EditValue);
+        }
+
+        [Fact]
+        public void IstasyonSecimiSilinirseDoluSatirlarKaydedilmezHataGosterilir()
+        {
+            EkraniAc();
+            ModelSec(2, "KMS-01");
+            A<CheckEdit>("chk_EslesmeRenkBazindaYapilsin").Checked = false;
+            HucreyeYaz(Plan, 0, P("HammaddeStokID"), 201);
+            foreach (var satir in new[] { 0, 1, 2 }) HucreyeYaz(Plan, satir, P("SarfMiktar"), 0.25m);
+            Plan.CloseEditor();
+            A<SearchLookUpEdit>("srcLkp_IsEmriIstasyon").EditValue = null;
+
+            Assert.Empty(Kaydet());
+            Assert.Equal("Önce İstasyon Seçin...", A<SearchLookUpEdit>("srcLkp_IsEmriIstasyon").ErrorText);
+            Assert.Equal(0, PlanSatirSayisi(2));
+            Assert.Equal(6, Plan.DataRowCount);
         }
 
         [Fact]

@@ -108,10 +108,10 @@ else
                 SqlCommand komut = new SqlCommand(
 
 @"
-delete tbkct_Lidya_KullaniciMenuYetkilendirme where KullaniciID=@AktarilacakKullaniciID
-insert into tbkct_Lidya_KullaniciMenuYetkilendirme 
-	SELECT @AktarilacakKullaniciID, MenuID, IsAktif FROM tbkct_Lidya_KullaniciMenuYetkilendirme 
-		where tbkct_Lidya_KullaniciMenuYetkilendirme.KullaniciID=@KopyalacakKullaniciID
+delete tbkct_UrtKullaniciMenuYetkilendirme where KullaniciID=@AktarilacakKullaniciID
+insert into tbkct_UrtKullaniciMenuYetkilendirme 
+	SELECT @AktarilacakKullaniciID, MenuID, IsAktif FROM tbkct_UrtKullaniciMenuYetkilendirme 
+		where tbkct_UrtKullaniciMenuYetkilendirme.KullaniciID=@KopyalacakKullaniciID
 
 
 delete tbkct_Lidya_KullaniciBolumYetkilendirme where KullaniciID=@AktarilacakKullaniciID

@@ -496,7 +496,7 @@ where IsEmriID = @IsEmriID and IstasyonID = @IstasyonID", Baglanti);
                 // Removing a station also deletes its workshop and raw material plans for this
                 // order. Adding computes @Sira before the delete, so re-adding a station that is
                 // already linked moves it to the end. For example, with SiraNo 1, 2 and 5 present
-                // it gets 6. If the order has no stations yet, max() is NULL and so is @Sira.
+                // it gets 6. If the order has no stations yet, max() is NULL and @Sira is 1.
                 SqlCommand cmd = new SqlCommand(
                     @"
 if (@Sec=0)
@@ -507,7 +507,7 @@ if (@Sec=0)
     End
 else
     Begin
-        declare @Sira int = (Select max(SiraNo)+1 from tbkct_UrtIsEmriIstasyon where IsEmriID = @IsEmriID)
+        declare @Sira int = (Select isnull(max(SiraNo),0)+1 from tbkct_UrtIsEmriIstasyon where IsEmriID = @IsEmriID)
         Delete tbkct_UrtIsEmriIstasyon where IsEmriID = @IsEmriID and IstasyonID = @IstasyonID
         insert into tbkct_UrtIsEmriIstasyon values(@IsEmriID, @IstasyonID, @Sira)
     End

@@ -51,11 +51,13 @@ namespace BRAVITIX.ISEMRI
                 // The grid is grouped on three levels, so the focused row can be a group row with
                 // a negative handle and no slip of its own. Nothing is deleted then.
                 if (gw_IsEmriEkstresi.FocusedRowHandle < 0) return;
+                // The reference is read before the question: closing the box activates the form
+                // again, and Activated reloads the list, which can move the focus.
+                string referansNo = gw_IsEmriEkstresi.GetFocusedRowCellValue(colReferansNo).ToString();
                 DialogResult dialog = MessageBox.Show("Üretim Fişine Ait Tüm Fişler Silinecek? \r\n (HA) Alış Fason Fişleri \r\n (DC) Sarfiyat Fişleri E/H?", "Dikkat", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dialog == DialogResult.Yes)
                 {
                     URETIM.Dal_Uretim dalUretim = new URETIM.Dal_Uretim();
-                    string referansNo =gw_IsEmriEkstresi.GetFocusedRowCellValue(colReferansNo).ToString();
 
                     // This removes every slip that shares the focused row's reference number, not
                     // just the focused row. The prompt above names those slip kinds.
@@ -118,6 +120,7 @@ namespace BRAVITIX.ISEMRI
                                 System.IO.FileInfo pf = new System.IO.FileInfo(cform.FormDosyaAdi);
                                 frm_FormRaporOnizle frm = new frm_FormRaporOnizle(cform.FormDosyaAdi, dt);
                                 frm.ShowDialog();
+                                frm.Dispose();
                             }
                             else
                             {
@@ -159,6 +162,7 @@ namespace BRAVITIX.ISEMRI
                                 System.IO.FileInfo pf = new System.IO.FileInfo(cform.FormDosyaAdi);
                                 frm_FormRaporOnizle frm = new frm_FormRaporOnizle(cform.FormDosyaAdi, dt);
                                 frm.ShowDialog();
+                                frm.Dispose();
                             }
                             else
                             {

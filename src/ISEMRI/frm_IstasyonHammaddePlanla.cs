@@ -70,19 +70,25 @@ namespace BRAVITIX.ISEMRI
                 // are read below.
                 srcLkp_HammaddeModelKodu.Focus();
 
+                // New rows are saved under the picked station, so nothing is saved without one.
+                if (srcLkp_IsEmriIstasyon.EditValue == null && gw_IstasyonHammaddePlanlama.RowCount > 0)
+                {
+                    srcLkp_IsEmriIstasyon.ErrorText = "Önce İstasyon Seçin...";
+                    return;
+                }
+
                 List<cs_IsEmriHammaddePlanlamaSatir> Satir = new List<cs_IsEmriHammaddePlanlamaSatir>();
 
                 for (int i = 0; i < gw_IstasyonHammaddePlanlama.RowCount; i++)
                 {
                     cs_IsEmriHammaddePlanlamaSatir item = new cs_IsEmriHammaddePlanlamaSatir();
 
-                    // decimal.Parse uses the current culture and throws on an empty or non-numeric
-                    // cell, so a blank quantity here aborts the save with an exception.
+                    // decimal.Parse uses the current culture; HataKontrol has already flagged an
+                    // empty quantity, so only filled cells reach it.
                     item.BirimMiktar = decimal.Parse(gw_IstasyonHammaddePlanlama.GetRowCellValue(i, colSarfMiktar_HammaddePlanlama).ToString());
                     item.HammaddeStokID = gw_IstasyonHammaddePlanlama.GetRowCellValue(i, colHammaddeStokID_HammaddePlanlama).ToString();
                     item.IsEmriID = IsEmriID;
                     // Every new row is saved under the station chosen in the picker at save time.
-                    // This throws if no station is selected.
                     item.IstasyonID = srcLkp_IsEmriIstasyon.EditValue.ToString();
                     item.MamulStokID = gw_IstasyonHammaddePlanlama.GetRowCellValue(i, colMamulStokID_HammaddePlanlama).ToString();
 
@@ -119,15 +125,16 @@ namespace BRAVITIX.ISEMRI
 
         /// <summary>
         /// Pushes every data row of the saved-materials grid back through
-        /// IsEmriIstasyonHammaddeGuncelle, not just the edited ones. IsDataRow skips the group rows
-        /// this view shows because GroupCount is 1. IstasyonID comes from each row, not from the
-        /// station picker.
+        /// IsEmriIstasyonHammaddeGuncelle, not just the edited ones. The loop runs over the data
+        /// row handles (DataRowCount), so the group rows this view shows because GroupCount is 1,
+        /// collapsed or not, change nothing. IstasyonID comes from each row, not from the station
+        /// picker.
         /// </summary>
         void KayitliHammaddeleriGuncelle()
         {
             List<cs_IsEmriHammaddePlanlamaSatir> Satir = new List<cs_IsEmriHammaddePlanlamaSatir>();
 
-            for (int i = 0; i < gw_KayitliHammaddeler.RowCount; i++)
+            for (int i = 0; i < gw_KayitliHammaddeler.DataRowCount; i++)
             {
 
                 if (gw_KayitliHammaddeler.IsDataRow(i) == true)
@@ -165,8 +172,8 @@ namespace BRAVITIX.ISEMRI
 
         /// <summary>
         /// Rules for each row of the new-entry grid: HammaddeStokID must not be "0" or empty, and
-        /// SarfMiktar must not parse to 0. The else branches clear the error again, so a later good
-        /// row erases a flag set on an earlier one until a bad row hits break.
+        /// SarfMiktar must be filled and not 0. The else branches clear the error again, so a later
+        /// good row erases a flag set on an earlier one until a bad row hits break.
         /// </summary>
         void HataKontrol()
         {
@@ -189,7 +196,8 @@ namespace BRAVITIX.ISEMRI
                     Erp.SetError(grd_IstasyonHammaddePlanlama, null);
                 }
 
-                if (decimal.Parse(gw_IstasyonHammaddePlanlama.GetRowCellValue(i, colSarfMiktar_HammaddePlanlama).ToString()) == 0)
+                // An empty quantity cell does not parse and is flagged like a zero.
+                if (!decimal.TryParse(gw_IstasyonHammaddePlanlama.GetRowCellValue(i, colSarfMiktar_HammaddePlanlama).ToString(), out decimal sarfMiktar) || sarfMiktar == 0)
                 {
                     gw_IstasyonHammaddePlanlama.FocusedRowHandle = i;
                     gw_IstasyonHammaddePlanlama.SetColumnError(colSarfMiktar_HammaddePlanlama, "Boş Olamaz!");
@@ -479,7 +487,7 @@ namespace BRAVITIX.ISEMRI
 
         /// <summary>
         /// In the saved grid, leaving a detail, station or quantity column copies the focused value
-        /// only to rows with the same HammaddeModelKodu. The null check skips group rows.
+        /// only to rows with the same HammaddeModelKodu, in collapsed groups too.
         /// </summary>
         private void gw_KayitliHammaddeler_FocusedColumnChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedColumnChangedEventArgs e)
         {
@@ -488,7 +496,7 @@ namespace BRAVITIX.ISEMRI
                 string ModelKodu = gw_KayitliHammaddeler.GetFocusedRowCellValue(colHammaddeModelKodu_gwGirilenHammadde).ToString();
                 string deger = gw_KayitliHammaddeler.GetFocusedRowCellValue(e.PrevFocusedColumn).ToString();
 
-                for (int i = 0; i < gw_KayitliHammaddeler.RowCount; i++)
+                for (int i = 0; i < gw_KayitliHammaddeler.DataRowCount; i++)
                 {
                     if (gw_KayitliHammaddeler.GetRowCellValue(i, colHammaddeModelKodu_gwGirilenHammadde) != null)
                     {

@@ -119,7 +119,6 @@ else
       ,DovizTutar = @DovizTutar
       ,GuncellemeTarihi=getdate()
       ,GuncelleyenKullanici=@GuncelleyenKullanici
-      ,NetMaliyetTutar = @NetMaliyetTutar
 		where ID=@ID
 
 		select @ID
@@ -586,9 +585,10 @@ insert into tbStokFiyati select nStokID,@FiyatTipi,@Fiyat,GETDATE(),'UretimOto',
 							where nStokID in (Select nStokID from tbStok where sModel=@ModelKodu)
 ", Baglanti);
                 Komut_MaliyetFiyatAktar.Parameters.AddWithValue("@FiyatTipi", _FiyatTipi);
-                // The price arrives as text and is converted by SqlClient when the command runs. A
-                // value that cannot convert throws before anything is deleted.
-                Komut_MaliyetFiyatAktar.Parameters.AddWithValue("@Fiyat", SqlDbType.Decimal).Value = _Fiyat;
+                // The price arrives as text and is converted to Decimal by SqlClient, in the current
+                // culture, when the command runs. A value that cannot convert throws before anything
+                // is deleted.
+                Komut_MaliyetFiyatAktar.Parameters.Add("@Fiyat", SqlDbType.Decimal).Value = _Fiyat;
                 Komut_MaliyetFiyatAktar.Parameters.AddWithValue("@ModelKodu", _ModelKodu);
 
                 Baglanti.Open();

@@ -119,7 +119,6 @@ else
       ,DovizTutar = @DovizTutar
       ,GuncellemeTarihi=getdate()
       ,GuncelleyenKullanici=@GuncelleyenKullanici
-      ,NetMaliyetTutar = @NetMaliyetTutar
 		where ID=@ID
 
 		select @ID

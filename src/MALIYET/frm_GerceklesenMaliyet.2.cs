@@ -125,10 +125,10 @@ namespace BRAVITIX.MALIYET
         }
         private void FormYazdir(string _IsEmriID)
         {
-            // Single quotes are doubled so the ID stays inside the quoted filter literal. A null
-            // ID gives an empty literal.
-            string sqlFilter = "[IsEmriID]='" + (_IsEmriID ?? string.Empty).Replace("'", "''") + "' ";
-            cs_MetodDonen MD = D.RaporGetir("vwkct_UrtFormGerceklesenMaliyet", sqlFilter);
+            // The ID goes in as a parameter that the filter names. A null ID gives an empty value.
+            string sqlFilter = "[IsEmriID]=@IsEmriID ";
+            cs_MetodDonen MD = D.RaporGetir("vwkct_UrtFormGerceklesenMaliyet", sqlFilter,
+                new System.Data.SqlClient.SqlParameter("@IsEmriID", _IsEmriID ?? string.Empty));
             if (MD.Durum)
             {
                 DataTable dtSource = (DataTable)MD.Deger;

@@ -428,7 +428,10 @@ insert into tbkct_UrtMamulUretimHareketi values
             {
                 // Only the outgoing half of the transfer is written here; the incoming side is the
                 // finished-goods receipt built by the stored procedure below, into the depot
-                // passed as _HazirMamulDepoKodu.
+                // passed as _HazirMamulDepoKodu. Both halves run in one transaction: a failure
+                // closes the connection, which rolls back every row written so far.
+                Baglanti.Open();
+                SqlTransaction Islem = Baglanti.BeginTransaction();
                 foreach (var x in _Mths)
                 {
                     SqlCommand Komut = new SqlCommand(@"
@@ -463,9 +466,8 @@ insert into tbkct_UrtMamulUretimHareketi values
                     Komut.Parameters.Add("@Tutar", SqlDbType.Decimal).Value = x.Tutar;
                     Komut.Parameters.Add("@KayitEdenKullanici", SqlDbType.NVarChar).Value = x.KayitEdenKullanici;
                     Komut.Parameters.Add("@GuncelleyenKullanici", SqlDbType.NVarChar).Value = x.GuncelleyenKullanici;
-                    Baglanti.Open();
+                    Komut.Transaction = Islem;
                     Komut.ExecuteNonQuery();
-                    Baglanti.Close();
                 }
 
                 string FisNo = "0";
@@ -500,9 +502,8 @@ insert into tbkct_UrtMamulUretimHareketi values
                     Komut.Parameters.Add("@SiparisID", SqlDbType.Int).Value = 0;
                     Komut.Parameters.Add("@Barkod", SqlDbType.NVarChar).Value = string.Empty;
                     Komut.Parameters.Add("@ModelBirlestir", SqlDbType.Bit).Value = Convert.ToBoolean("false");
-                    Baglanti.Open();
+                    Komut.Transaction = Islem;
                     FisNo = Komut.ExecuteScalar().ToString();
-                    Baglanti.Close();
                 }
 
                 // FisNo stays "0" only when the list was empty, so the totalling step runs only
@@ -518,11 +519,12 @@ insert into tbkct_UrtMamulUretimHareketi values
                     KomutYekun.Parameters.Add("@FisNo", System.Data.SqlDbType.Decimal).Value = FisNo;
                     KomutYekun.Parameters.Add("@IadeMi", System.Data.SqlDbType.Bit).Value = Convert.ToBoolean("false");
                     KomutYekun.Parameters.Add("@Print",System.Data.SqlDbType.Bit).Value= Convert.ToBoolean("false");
-                    Baglanti.Open();
+                    KomutYekun.Transaction = Islem;
                     KomutYekun.ExecuteNonQuery();
-                    Baglanti.Close();
                 }
 
+                Islem.Commit();
+                Baglanti.Close();
                 Donen.Durum = true;
 
                 return Donen;
