@@ -44,6 +44,10 @@ namespace BRAVITIX.Tests
             return h;
         }
 
+        /// <summary>Xvfb has no window manager to give the focus back, so the window's activation is raised as Windows raises it.</summary>
+        void Aktiflestir() => typeof(Form).GetMethod("OnActivated", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+            .Invoke(ekstre, new object[] { EventArgs.Empty });
+
         string[] Referanslar() => Enumerable.Range(0, gw.DataRowCount).Select(i => gw.GetRowCellValue(i, "ReferansNo").ToString()).Distinct().OrderBy(r => r).ToArray();
 
         [Fact]
@@ -69,9 +73,7 @@ namespace BRAVITIX.Tests
             Assert.Equal("Dikim", gw.GetRowCellValue(Odakla("MU-0004", "Dikim"), "IstasyonAciklama"));
 
             sunucu.Deger("DELETE FROM tbkct_UrtMamulUretimHareketi WHERE ReferansNo = N'MU-0004'");
-            // Xvfb has no window manager to give the focus back, so the window's activation is raised as Windows raises it.
-            typeof(Form).GetMethod("OnActivated", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(ekstre, new object[] { EventArgs.Empty });
+            Aktiflestir();
             Assert.Equal(7, gw.DataRowCount);
         }
 
@@ -82,7 +84,7 @@ namespace BRAVITIX.Tests
 
             // Closing the box activates the window again, and Activated reloads the list before the answer is read.
             Assert.StartsWith("Üretim Fişine Ait Tüm Fişler Silinecek?", Assert.Single(KutulariYanitla(() => gw.PerformKeyDown(Keys.Delete), DialogResult.Yes,
-                () => typeof(Form).GetMethod("OnActivated", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(ekstre, new object[] { EventArgs.Empty }))));
+                Aktiflestir)));
 
             Assert.Equal(0, Convert.ToInt32(sunucu.Deger("SELECT COUNT(*) FROM tbkct_UrtMamulUretimHareketi WHERE ReferansNo = N'MU-0001'")));
             Assert.Equal(0, Convert.ToInt32(sunucu.Deger("SELECT COUNT(*) FROM tbStokFisiDetayi WHERE nHesapID = 11")));   // HA 6 + DC 12
