@@ -85,8 +85,7 @@ namespace BRAVITIX.ISEMRI
         {
             // A group row has no slip type or reference to print.
             if (gw_IsEmriEkstresi.FocusedRowHandle < 0) return;
-            cs_MetodDonen sonuc2 = dalIsEmri.GenelParametreGetir();
-            cs_GenelParametre genelParametre = sonuc2.Deger as cs_GenelParametre;
+            dalIsEmri.GenelParametreGetir();
 
             // Only MU (production) and MT (transfer) slips have a receipt template. For any other
             // slip type, neither branch runs and nothing happens.
@@ -117,7 +116,6 @@ namespace BRAVITIX.ISEMRI
                             if (sonucRapor.Durum == true)
                             {
                                 DataTable dt = sonucRapor.Deger as DataTable;
-                                System.IO.FileInfo pf = new System.IO.FileInfo(cform.FormDosyaAdi);
                                 frm_FormRaporOnizle frm = new frm_FormRaporOnizle(cform.FormDosyaAdi, dt);
                                 frm.ShowDialog();
                                 frm.Dispose();
@@ -159,7 +157,6 @@ namespace BRAVITIX.ISEMRI
                             if (sonucRapor.Durum == true)
                             {
                                 DataTable dt = sonucRapor.Deger as DataTable;
-                                System.IO.FileInfo pf = new System.IO.FileInfo(cform.FormDosyaAdi);
                                 frm_FormRaporOnizle frm = new frm_FormRaporOnizle(cform.FormDosyaAdi, dt);
                                 frm.ShowDialog();
                                 frm.Dispose();

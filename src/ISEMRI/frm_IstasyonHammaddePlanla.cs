@@ -180,7 +180,6 @@ namespace BRAVITIX.ISEMRI
             for (int i = 0; i < gw_IstasyonHammaddePlanlama.RowCount; i++)
             {
 
-                object dd = gw_IstasyonHammaddePlanlama.GetRowCellValue(i, colHammaddeStokID_HammaddePlanlama);
                 // ToString() runs before the null test, so a null cell throws here rather than
                 // being flagged.
                 if (gw_IstasyonHammaddePlanlama.GetRowCellValue(i, colHammaddeStokID_HammaddePlanlama).ToString() == "0" || gw_IstasyonHammaddePlanlama.GetRowCellValue(i, colHammaddeStokID_HammaddePlanlama) == null || gw_IstasyonHammaddePlanlama.GetRowCellValue(i, colHammaddeStokID_HammaddePlanlama).ToString() == string.Empty)
@@ -253,7 +252,7 @@ namespace BRAVITIX.ISEMRI
             {
                 string data = search.EditValue.ToString();
 
-                string mamul_RenkAdi = gw_IstasyonHammaddePlanlama.GetFocusedRowCellValue(colMamulRenkKodu_HammaddePlanlama).ToString();
+                string mamul_RenkKodu = gw_IstasyonHammaddePlanlama.GetFocusedRowCellValue(colMamulRenkKodu_HammaddePlanlama).ToString();
 
 
                 // The box is checked by default in the designer, so colour matching is the normal
@@ -262,7 +261,7 @@ namespace BRAVITIX.ISEMRI
                 {
                     for (int i = 0; i < gw_IstasyonHammaddePlanlama.RowCount; i++)
                     {
-                        if (gw_IstasyonHammaddePlanlama.GetRowCellValue(i, colMamulRenkKodu_HammaddePlanlama).ToString() == mamul_RenkAdi)
+                        if (gw_IstasyonHammaddePlanlama.GetRowCellValue(i, colMamulRenkKodu_HammaddePlanlama).ToString() == mamul_RenkKodu)
                         {
                             if (gw_IstasyonHammaddePlanlama.GetRowCellValue(i, colHammaddeStokID_HammaddePlanlama).ToString() == "0")
                             {
@@ -493,14 +492,14 @@ namespace BRAVITIX.ISEMRI
         {
             if (e.PrevFocusedColumn == colDetayAciklama1_gwGirilenHammadde || e.PrevFocusedColumn == colDetayAciklama2_gwGirilenHammadde || e.PrevFocusedColumn == colDetayAciklama3_gwGirilenHammadde || e.PrevFocusedColumn == colDetayAciklama4_gwGirilenHammadde || e.PrevFocusedColumn == colDetayAciklama5_gwGirilenHammadde || e.PrevFocusedColumn == colIstasyonAciklama_gwGirilenHammadde || e.PrevFocusedColumn == colBirimMiktar_gwGirilenHammadde)
             {
-                string ModelKodu = gw_KayitliHammaddeler.GetFocusedRowCellValue(colHammaddeModelKodu_gwGirilenHammadde).ToString();
+                string hammaddeModelKodu = gw_KayitliHammaddeler.GetFocusedRowCellValue(colHammaddeModelKodu_gwGirilenHammadde).ToString();
                 string deger = gw_KayitliHammaddeler.GetFocusedRowCellValue(e.PrevFocusedColumn).ToString();
 
                 for (int i = 0; i < gw_KayitliHammaddeler.DataRowCount; i++)
                 {
                     if (gw_KayitliHammaddeler.GetRowCellValue(i, colHammaddeModelKodu_gwGirilenHammadde) != null)
                     {
-                        if (gw_KayitliHammaddeler.GetRowCellValue(i, colHammaddeModelKodu_gwGirilenHammadde).ToString() == ModelKodu)
+                        if (gw_KayitliHammaddeler.GetRowCellValue(i, colHammaddeModelKodu_gwGirilenHammadde).ToString() == hammaddeModelKodu)
                         {
                             gw_KayitliHammaddeler.SetRowCellValue(i, e.PrevFocusedColumn, deger);
                         }

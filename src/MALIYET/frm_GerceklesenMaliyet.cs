@@ -262,7 +262,7 @@ namespace BRAVITIX.MALIYET
             cs_MetodDonen GerceklesenNetUretimMiktari = DalMaliyet.GerceklesenNetUretimMiktarGetir(_IsEmriID);
             if (GerceklesenNetUretimMiktari.Durum)
             {
-                if (GerceklesenNetUretimMiktari.Deger!=(object)string.Empty)
+                if (GerceklesenNetUretimMiktari.Deger.ToString() != string.Empty)
                 {
                     // The net quantity comes back as an object and is parsed through its string
                     // form, so it must be a decimal in the current culture.
@@ -305,8 +305,8 @@ namespace BRAVITIX.MALIYET
                 {
                     txt_EkMaliyetTutar.EditValue = csGerceklesenMaliyetMaster.EkMaliyetTutar;
                     // Total cost is the realized cost read earlier plus the stored extra cost
-                    // amount, so this step depends on GerceklesenMaliyetMasterGetir's total-cost
-                    // block having already filled txt_ToplamMaliyet. For example, 1,000 realized
+                    // amount, so this step depends on the total-cost block above having already
+                    // filled txt_ToplamMaliyet. For example, 1,000 realized
                     // plus 200 extra gives 1,200.
                     decimal ToplamMaliyet = decimal.Parse(txt_ToplamMaliyet.EditValue.ToString()) + decimal.Parse(txt_EkMaliyetTutar.EditValue.ToString());
                     decimal UretilenNetMiktar = decimal.Parse(txt_NetUretilenMiktar.EditValue.ToString());
