@@ -121,7 +121,7 @@ CREATE TABLE tbkct_UrtBedenSira (
     SiraNo int NOT NULL
 )
 GO
--- SiraNo stays nullable: the first station of an order gets max(SiraNo)+1 = NULL (Dal_IsEmri.IsEmriIstasyonEkleCikart).
+-- SiraNo: a station added to an order gets isnull(max(SiraNo),0)+1, so the first one gets 1 (Dal_IsEmri.IsEmriIstasyonEkleCikart).
 CREATE TABLE tbkct_UrtIsEmriIstasyon (
     ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     IsEmriID int NOT NULL,

@@ -1,5 +1,5 @@
 -- Rows the program expects and never writes itself.
--- tbkct_UrtMaliyetDetayTipAciklama ids = values of the enum MaliyetDetayTipi:
+-- tbkct_UrtMaliyetDetayTipAciklama ids:
 --   1 = Hammadde (raw-material lines built by spkct_UrtGerceklesenMaliyetDetayOlustur)
 --   2 = Diger   ("Diğer": extra-cost rows, MaliyetDetayTipi.Diger)
 INSERT INTO tbkct_UrtMaliyetDetayTipAciklama VALUES (1, N'Hammadde', 1)

@@ -3,7 +3,7 @@ using System.Data;
 
 namespace BRAVITIX
 {
-    /// <summary>Work orders that are not closed, the work-order picker of the cost screen.</summary>
+    /// <summary>Work orders that are not closed, the work-order picker of the main window and the cost screen.</summary>
     public class Ds_IsEmirleri_AcikOlanlar : DataSet
     {
         public tbIsEmirleriAcikOlanlarDataTable tbIsEmirleriAcikOlanlar { get; } = new tbIsEmirleriAcikOlanlarDataTable();

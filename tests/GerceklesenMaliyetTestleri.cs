@@ -18,7 +18,7 @@ using static BRAVITIX.Tests.FormYardimci;
 
 namespace BRAVITIX.Tests
 {
-    /// <summary>Gerçekleşen Maliyet, opened as the main window opens it, on the sample data (issue 8).</summary>
+    /// <summary>Gerçekleşen Maliyet, opened as the main window opens it, on the sample data.</summary>
     public class GerceklesenMaliyetTestleri : IDisposable
     {
         readonly SqlSunucusu sunucu = new SqlSunucusu();
@@ -215,7 +215,7 @@ namespace BRAVITIX.Tests
             int h = Ek.FocusedRowHandle;
             Assert.Equal("TL", Ek.GetRowCellValue(h, K("colDövizCinsi_gwEkMaliyet")));
             Assert.Equal("AD", Ek.GetRowCellValue(h, K("colBirimCinsi_gwEkMaliyet")));
-            Assert.Equal(2, Ek.GetRowCellValue(h, K("colMaliyetTipi_gwEkMaliyet")));
+            Assert.Equal((int)MaliyetDetayTipi.Diger, Ek.GetRowCellValue(h, K("colMaliyetTipi_gwEkMaliyet")));
             Assert.IsType<Guid>(Ek.GetRowCellValue(h, K("colMaliyetDetayID_gwEkMaliyet")));
             foreach (var kolon in new[] { "colStokMiktar_gwEkMaliyet", "colFiyatTL_gwEkMaliyet", "colTutarTL_gwEkMaliyet", "colDövizFiyat_gwEkMaliyet", "colDövizKuru_gwEkMaliyet" })
                 Assert.Equal(0m, Hucre(Ek, h, kolon));

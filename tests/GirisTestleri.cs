@@ -9,7 +9,7 @@ using static BRAVITIX.Tests.FormYardimci;
 
 namespace BRAVITIX.Tests
 {
-    /// <summary>Login and the main window, as Program.Main joins them (issue 5).</summary>
+    /// <summary>Login and the main window, as Program.Main joins them.</summary>
     public class GirisTestleri : IDisposable
     {
         readonly SqlSunucusu sunucu = new SqlSunucusu();

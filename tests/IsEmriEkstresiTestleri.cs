@@ -14,7 +14,7 @@ using static BRAVITIX.Tests.FormYardimci;
 
 namespace BRAVITIX.Tests
 {
-    /// <summary>İş Emri Ekstresi: the slip list, deleting a reference's slips, the receipt preview (issue 6).</summary>
+    /// <summary>İş Emri Ekstresi: the slip list, deleting a reference's slips, the receipt preview.</summary>
     public class IsEmriEkstresiTestleri : IDisposable
     {
         readonly SqlSunucusu sunucu = new SqlSunucusu();

@@ -13,7 +13,7 @@ using static BRAVITIX.Tests.FormYardimci;
 
 namespace BRAVITIX.Tests
 {
-    /// <summary>İstasyon Hammadde Planla for work order 1, opened from the main window (issue 7).</summary>
+    /// <summary>İstasyon Hammadde Planla for work order 1, opened from the main window.</summary>
     public class IstasyonHammaddePlanlaTestleri : IDisposable
     {
         readonly SqlSunucusu sunucu = new SqlSunucusu();
