@@ -197,7 +197,7 @@ namespace DevExpress.XtraEditors
         protected override void OnButtonPressed()
         {
             var menu = new ContextMenuStrip();
-            foreach (var item in Properties.Items) { var v = item; menu.Items.Add(Convert.ToString(v), null, (s, e) => EditValue = v); }
+            foreach (var item in Properties.Items) menu.Items.Add(Convert.ToString(item), null, (s, e) => EditValue = item);
             menu.Show(this, new Point(0, Height));
         }
     }

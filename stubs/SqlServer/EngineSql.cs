@@ -553,8 +553,7 @@ sealed class Tx
                 }
                 var vals = ip.Values.Select(v => Expr(v, sc)).ToList();
                 var kk = Max(vals, left);
-                bool t2 = kk == K.Str;
-                return $"({Cast(left, kk, false)}{(t2 ? " COLLATE TRCI" : "")} {not}IN ({string.Join(", ", vals.Select(v => Cast(v, kk, false)))}))";
+                return $"({Cast(left, kk, false)}{(kk == K.Str ? " COLLATE TRCI" : "")} {not}IN ({string.Join(", ", vals.Select(v => Cast(v, kk, false)))}))";
             }
             case LikePredicate lp:
             {

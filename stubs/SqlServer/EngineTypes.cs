@@ -124,7 +124,7 @@ static class Conv
                 else throw ConvErr(v, k);
                 if (k == K.Bit) return r != 0 ? 1L : 0L;
                 if (k == K.Int && (r > int.MaxValue || r < int.MinValue))
-                    throw new TSqlError($"Arithmetic overflow error converting expression to data type int.", 8115);
+                    throw new TSqlError("Arithmetic overflow error converting expression to data type int.", 8115);
                 return r;
             }
             case K.Dec: case K.Float:
@@ -288,7 +288,7 @@ static class Conv
         {
             if (a == null || b == null) return null;
             DateTime x = D(a), y = D(b);
-            return (object)(DatePart(p) switch
+            return (DatePart(p) switch
             {
                 "year" => (long)(y.Year - x.Year), "month" => (long)((y.Year - x.Year) * 12 + y.Month - x.Month),
                 "quarter" => (long)((y.Year - x.Year) * 4 + (y.Month - 1) / 3 - (x.Month - 1) / 3),
@@ -302,7 +302,7 @@ static class Conv
         {
             if (d == null) return null;
             var t = D(d);
-            return (object)(long)(DatePart(p) switch
+            return (long)(DatePart(p) switch
             {
                 "year" => t.Year, "month" => t.Month, "quarter" => (t.Month - 1) / 3 + 1, "hour" => t.Hour, "minute" => t.Minute,
                 "second" => t.Second, "millisecond" => t.Millisecond, "weekday" => (int)t.DayOfWeek + 1,
@@ -316,7 +316,7 @@ static class Conv
             if (v is string s && !Regex.IsMatch(s, @"^\d{4}-\d{2}-\d{2} ")) return s;
             if (v is long or double) return To(v, K.Str);
             var t = D(v);
-            return (object)(style switch
+            return (style switch
             {
                 103 => t.ToString("dd/MM/yyyy", Inv), 104 => t.ToString("dd.MM.yyyy", Inv), 101 => t.ToString("MM/dd/yyyy", Inv),
                 105 => t.ToString("dd-MM-yyyy", Inv), 112 => t.ToString("yyyyMMdd", Inv), 108 => t.ToString("HH:mm:ss", Inv),
