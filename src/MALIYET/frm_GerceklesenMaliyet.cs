@@ -306,8 +306,8 @@ namespace BRAVITIX.MALIYET
                     txt_EkMaliyetTutar.EditValue = csGerceklesenMaliyetMaster.EkMaliyetTutar;
                     // Total cost is the realized cost read earlier plus the stored extra cost
                     // amount, so this step depends on the total-cost block above having already
-                    // filled txt_ToplamMaliyet. For example, 1,000 realized
-                    // plus 200 extra gives 1,200.
+                    // filled txt_ToplamMaliyet. For example, 1,000 realized plus 200 extra gives
+                    // 1,200.
                     decimal ToplamMaliyet = decimal.Parse(txt_ToplamMaliyet.EditValue.ToString()) + decimal.Parse(txt_EkMaliyetTutar.EditValue.ToString());
                     decimal UretilenNetMiktar = decimal.Parse(txt_NetUretilenMiktar.EditValue.ToString());
                     // The multiplier is stored as text, and decimal.Parse throws if that text is

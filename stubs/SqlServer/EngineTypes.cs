@@ -288,7 +288,7 @@ static class Conv
         {
             if (a == null || b == null) return null;
             DateTime x = D(a), y = D(b);
-            return (DatePart(p) switch
+            return DatePart(p) switch
             {
                 "year" => (long)(y.Year - x.Year), "month" => (long)((y.Year - x.Year) * 12 + y.Month - x.Month),
                 "quarter" => (long)((y.Year - x.Year) * 4 + (y.Month - 1) / 3 - (x.Month - 1) / 3),
@@ -296,7 +296,7 @@ static class Conv
                 "hour" => (long)Math.Floor((y - x).TotalHours), "minute" => (long)Math.Floor((y - x).TotalMinutes),
                 "second" => (long)Math.Floor((y - x).TotalSeconds), "millisecond" => (long)(y - x).TotalMilliseconds,
                 _ => (long)(y.Date - x.Date).TotalDays,
-            });
+            };
         }), isDeterministic: true);
         c.CreateFunction("tdatepart", (string p, object d) => Wrap(() =>
         {
@@ -316,14 +316,14 @@ static class Conv
             if (v is string s && !Regex.IsMatch(s, @"^\d{4}-\d{2}-\d{2} ")) return s;
             if (v is long or double) return To(v, K.Str);
             var t = D(v);
-            return (style switch
+            return style switch
             {
                 103 => t.ToString("dd/MM/yyyy", Inv), 104 => t.ToString("dd.MM.yyyy", Inv), 101 => t.ToString("MM/dd/yyyy", Inv),
                 105 => t.ToString("dd-MM-yyyy", Inv), 112 => t.ToString("yyyyMMdd", Inv), 108 => t.ToString("HH:mm:ss", Inv),
                 111 => t.ToString("yyyy/MM/dd", Inv), 102 => t.ToString("yyyy.MM.dd", Inv), 23 => t.ToString("yyyy-MM-dd", Inv),
                 120 => t.ToString("yyyy-MM-dd HH:mm:ss", Inv), 121 or 126 => t.ToString(DateFmt, Inv),
                 _ => $"{t.ToString("MMM", Inv)} {t.Day,2} {t.Year} {(t.Hour % 12 == 0 ? 12 : t.Hour % 12),2}:{t:mm}{(t.Hour < 12 ? "AM" : "PM")}",
-            });
+            };
         }), isDeterministic: true);
     }
 
